@@ -349,16 +349,16 @@ public class GameController : MonoBehaviour {
         gameUI.Show();
 
         // Add platform
+		isFirstPlatform = true;
+		isInTutorial = false;    // Reset tutorial lock
+        oldTutorial = 0;
         AddPlatform();
 
         // Reset counter to chance chance bonus
         chanceCounter = 0;
-        oldTutorial = 0;
 
         PlayButtonClick();
         alreadyPlayWaterSound = false;
-		isFirstPlatform = true;
-		isInTutorial = false;    // Reset tutorial lock
         dyingReason = drUndefined;      // We don't know yet if we will still be alive..
     }
 
