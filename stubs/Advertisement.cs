@@ -1,4 +1,4 @@
-// Stand-in for the engine's ad service (UnityEngine.Advertisements): no ads are fetched;
+// Stand-in for the game engine's ad service (namespace UnityEngine.Advertisements): no ads are fetched;
 // Show says on the console that an ad was shown and counts it.
 namespace UnityEngine.Advertisements {
 

@@ -1,4 +1,4 @@
-// Stand-in for the Facebook SDK: never logged in unless a test sets IsLoggedIn;
+// Stand-in for the social network SDK (class FB, namespace Facebook): never logged in unless a test sets IsLoggedIn;
 // API keeps each call instead of sending it.
 using System.Collections.Generic;
 

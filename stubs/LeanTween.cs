@@ -1,4 +1,4 @@
-// Stand-in for the LeanTween tweening library: move and scale reach their target linearly
+// Stand-in for the tweening library (class LeanTween): move and scale reach their target linearly
 // over the given game time; the host calls update() once a frame.
 using System.Collections;
 using System.Collections.Generic;

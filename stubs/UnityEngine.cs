@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: the members that the game's scripts call, plain.
+// Stand-in for the game engine (namespace UnityEngine): the members that the game's scripts call, plain.
 // No renderer, input or physics: the host (example/) builds the scene, calls Awake, Start,
 // Update and OnGUI, and prints what these classes keep.
 using System.Collections;
@@ -25,10 +25,8 @@ namespace UnityEngine {
             return tempClone;
         }
 
-        // Takes a GameObject (or a component's GameObject) out of the scene
+        // Takes a GameObject out of the scene
         public static void Destroy(Object tempObject) {
-            if (tempObject is Component)
-                tempObject = ((Component)tempObject).gameObject;
             GameObject.scene.Remove((GameObject)tempObject);
         }
     }
@@ -78,10 +76,7 @@ namespace UnityEngine {
         }
     }
 
-    public class Behaviour : Component {
-    }
-
-    public class MonoBehaviour : Behaviour {
+    public class MonoBehaviour : Component {
         // Runs the coroutine to its end, at once
         public void StartCoroutine(IEnumerator routine) {
             while (routine.MoveNext()) {
