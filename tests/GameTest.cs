@@ -10,7 +10,7 @@ using Xunit;
 
 // Starts the game through the example's scene set-up, with a PlayerPrefs file of its own,
 // and the score service stand-in on a loopback port, reached as through http_proxy.
-public class GameTest {
+public class GameTest : System.IDisposable {
 
     private static WebApplication server;
     public static string serverAddress;
@@ -26,6 +26,10 @@ public class GameTest {
         }
         HttpClient.DefaultProxy = new WebProxy(serverAddress);
         PlayerPrefs.file = Path.GetTempFileName();
+    }
+
+    public void Dispose() {
+        File.Delete(PlayerPrefs.file);
     }
 
     public void Start() {
