@@ -594,6 +594,9 @@ public class GameController : MonoBehaviour {
 
     // Make the next platform in queue the current platform.   
     public void SwitchToNextPlatform() {
+        if (gameState.currentPlatform == gameState.platformList[gameState.platformList.Count - 1])
+            AddPlatform();
+
         // Find the current platform
         int tempIndex = -1;
         for (int i = 0; i < gameState.platformList.Count - 1; i++)

@@ -16,7 +16,6 @@ public class FeatureTests : GameTest {
 
         game.SetActiveTutorial(0);
         Assert.False(game.tutorialUI.gameObject.activeSelf);
-        scene.Frame();
         Answer();
         Assert.True(tempFirst.GetComponent<PhysicalPlatform>().isComplete);
         Assert.StartsWith("At the right of the screen", TextOf(game.tutorialUI));

@@ -71,7 +71,6 @@ public class OnlineTests : GameTest {
         HttpClient.DefaultProxy = new WebProxy("http://127.0.0.1:1");
         Play();
         Answer();
-        Frames(40);
         Answer();
         LoseGame();
         int tempKept = game.gameState.currentScore;

@@ -65,6 +65,21 @@ public class RuleTests : GameTest {
     }
 
     [Fact]
+    public void AnsweringTheNewestPlatformAtOnceGoesOnToANewOne() {
+        Start();
+        Play();
+        GameObject tempFirst = game.gameState.currentPlatform;
+        Answer();
+        GameObject tempSecond = game.gameState.currentPlatform;
+        Answer();
+
+        Assert.Same(game.gameState.platformList[2], game.gameState.currentPlatform);
+        Assert.True(tempFirst.GetComponent<PhysicalPlatform>().isComplete);
+        Assert.True(tempSecond.GetComponent<PhysicalPlatform>().isComplete);
+        Assert.False(game.tutorialUI.gameObject.activeSelf);
+    }
+
+    [Fact]
     public void APlatformOnASideWantsASwipeToThatSide() {
         Start();
         Play();
