@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.Advertisements;
 using Xunit;
 
-// Tutorials, pause, player level, Life +1, ads, Facebook, sounds and the debug overlay (jobs 7, 8, 10 to 15)
+// Tutorials, pause, player level, Life +1, ads, Facebook, sounds and the debug overlay
 public class FeatureTests : GameTest {
 
     [Fact]

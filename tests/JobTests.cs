@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.Advertisements;
 using Xunit;
 
-// One test a job of the game (DESIGN.md, jobs 1, 3, 4, 5 and 6)
+// One test a job of the game
 public class JobTests : GameTest {
 
     [Fact]

@@ -3,7 +3,7 @@ using System.Net.Http;
 using UnityEngine;
 using Xunit;
 
-// Registration and leaderboards, against the score service stand-in (jobs 2 and 9)
+// Registration and leaderboards, against the score service stand-in
 public class OnlineTests : GameTest {
 
     [Fact]
